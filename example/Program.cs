@@ -1,0 +1,83 @@
+// The engine's part: builds the objects each scene would hold, calls the scripts as Unity does and
+// prints what happens. Usage: X Y [Key=Value ...], X Y being the click on a 2048x1536 screen.
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+
+class Program {
+	static void Main (string[] args){
+		Screen.width = 2048;
+		Screen.height = 1536;
+		foreach (string pair in args.Skip(2))
+			PlayerPrefs.SetInt(pair.Split('=')[0], int.Parse(pair.Split('=')[1]));
+
+		List<MonoBehaviour> scripts = new List<MonoBehaviour> { NewSound() };
+		SelectMode_Script mode = Add<SelectMode_Script>(scripts);
+		mode.bgTexture = new Texture { name = "bgTexture" };
+		mode.selectTexture = new Texture { name = "selectTexture" };
+		mode.dayTexture = new GUIStyle { name = "dayTexture" };
+		mode.nightTexture = new GUIStyle { name = "nightTexture" };
+		mode.backButton = new GUIStyle { name = "backButton" };
+		LoadScene(scripts);
+		Input.click = new Vector3(float.Parse(args[0]), float.Parse(args[1]), 0);
+		Frame();
+		Input.click = null;
+		PrintAudio();
+		System.Console.WriteLine("night: " + PlayerPrefs.GetInt("night"));
+		System.Console.WriteLine("level loaded: " + (Application.loadedLevelName ?? "none"));
+		if (Application.loadedLevelName == null)
+			return;
+
+		scripts = new List<MonoBehaviour> { NewSound() };
+		Level_Handler levels = Add<Level_Handler>(scripts);
+		levels.Level_Mission_01 = Enumerable.Range(1, 10).Select(i => new GameObject("Mission " + i)).ToArray();
+		Add<MissionHandler>(scripts);
+		cameraMovement camera = Add<cameraMovement>(scripts);
+		mobilebuttons mobile = Add<mobilebuttons>(scripts);
+		LoadScene(scripts);
+		mobile.Main();
+		for (int frame = 0; frame < 10; frame++)
+			Frame();
+		System.Console.WriteLine("Sound objects alive: " + Object.FindObjectsOfType(typeof(Sound)).Length);
+		PrintAudio();
+		System.Console.WriteLine("Level_Mission_01 active: " + string.Join(" ", Enumerable.Range(0, 10).Where(i => levels.Level_Mission_01[i].activeSelf)));
+		System.Console.WriteLine("camera Y: " + camera.transform.eulerAngles.y);
+		System.Console.WriteLine("multi-touch: " + Input.multiTouchEnabled);
+	}
+
+	static T Add<T> (List<MonoBehaviour> scripts) where T : MonoBehaviour {
+		T script = (T)new GameObject(typeof(T).Name).AddComponent(typeof(T));
+		scripts.Add(script);
+		return script;
+	}
+
+	static Sound NewSound (){
+		Sound sound = (Sound)new GameObject("Sound").AddComponent(typeof(Sound));
+		sound.backGround_Music = new AudioClip { name = "backGround_Music" };
+		sound.button_Sound = new AudioClip { name = "button_Sound" };
+		return sound;
+	}
+
+	static void Call (Object script, string method){
+		script.GetType().GetMethod(method)?.Invoke(script, null);
+	}
+
+	static void LoadScene (List<MonoBehaviour> scripts){
+		scripts.ForEach(script => Call(script, "Awake"));
+		foreach (Object script in scripts.Intersect(Object.FindObjectsOfType(typeof(MonoBehaviour))))
+			Call(script, "Start");
+	}
+
+	static void Frame (){
+		Object[] live = Object.FindObjectsOfType(typeof(MonoBehaviour));
+		foreach (Object script in live)
+			Call(script, "Update");
+		foreach (Object script in live)
+			Call(script, "OnGUI");
+	}
+
+	static void PrintAudio (){
+		foreach (AudioSource source in Object.FindObjectsOfType(typeof(AudioSource)))
+			System.Console.WriteLine(source.clip.name + " playing: " + source.isPlaying);
+	}
+}
