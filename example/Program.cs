@@ -45,6 +45,7 @@ class Program {
 		System.Console.WriteLine("multi-touch: " + Input.multiTouchEnabled);
 	}
 
+	// Each script gets a game object of its own, so SendMessage reaches that script alone.
 	static T Add<T> (List<MonoBehaviour> scripts) where T : MonoBehaviour {
 		T script = (T)new GameObject(typeof(T).Name).AddComponent(typeof(T));
 		scripts.Add(script);
@@ -58,22 +59,18 @@ class Program {
 		return sound;
 	}
 
-	static void Call (Object script, string method){
-		script.GetType().GetMethod(method)?.Invoke(script, null);
-	}
-
 	static void LoadScene (List<MonoBehaviour> scripts){
-		scripts.ForEach(script => Call(script, "Awake"));
-		foreach (Object script in scripts.Intersect(Object.FindObjectsOfType(typeof(MonoBehaviour))))
-			Call(script, "Start");
+		scripts.ForEach(script => script.SendMessage("Awake"));
+		foreach (MonoBehaviour script in scripts.Intersect(Object.FindObjectsOfType(typeof(MonoBehaviour))))
+			script.SendMessage("Start");
 	}
 
 	static void Frame (){
 		Object[] live = Object.FindObjectsOfType(typeof(MonoBehaviour));
-		foreach (Object script in live)
-			Call(script, "Update");
-		foreach (Object script in live)
-			Call(script, "OnGUI");
+		foreach (MonoBehaviour script in live)
+			script.SendMessage("Update");
+		foreach (MonoBehaviour script in live)
+			script.SendMessage("OnGUI");
 	}
 
 	static void PrintAudio (){
