@@ -2,7 +2,7 @@ using UnityEngine;
 
 [System.Serializable]
 public class cameraMovement : MonoBehaviour {
-	private int rotatePosition =1;
+	private float rotatePosition =1;
 	public int speed =2;
 	public virtual void Start (){
 		transform.Rotate(new Vector3(0,0,0));
@@ -11,7 +11,7 @@ public class cameraMovement : MonoBehaviour {
 	public virtual void Update (){
 		if(rotatePosition<=360)
 		{
-			rotatePosition=(int)(rotatePosition+speed*Time.deltaTime);
+			rotatePosition=rotatePosition+speed*Time.deltaTime;
 			transform.Rotate(new Vector3 (0,rotatePosition,0));
 		}
 		else

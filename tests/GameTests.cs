@@ -62,7 +62,8 @@ public class GameTests {
 
 	[Fact]
 	public void CameraTurnsAroundY (){
-		Assert.Contains("camera Y: 10", Run(Day));
+		// Ten frames at 1/60 s: each turns by the step, which grows by speed 2 times the frame time.
+		Assert.Contains("camera Y: 11.833331", Run(Day));
 	}
 
 	[Fact]
