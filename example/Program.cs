@@ -11,7 +11,7 @@ class Program {
 		foreach (string pair in args.Skip(2))
 			PlayerPrefs.SetInt(pair.Split('=')[0], int.Parse(pair.Split('=')[1]));
 
-		List<MonoBehaviour> scripts = new List<MonoBehaviour> { NewSound() };
+		List<MonoBehaviour> scripts = NewScene();
 		SelectMode_Script mode = Add<SelectMode_Script>(scripts);
 		mode.bgTexture = new Texture { name = "bgTexture" };
 		mode.selectTexture = new Texture { name = "selectTexture" };
@@ -28,7 +28,7 @@ class Program {
 		if (Application.loadedLevelName == null)
 			return;
 
-		scripts = new List<MonoBehaviour> { NewSound() };
+		scripts = NewScene();
 		Level_Handler levels = Add<Level_Handler>(scripts);
 		levels.Level_Mission_01 = Enumerable.Range(1, 10).Select(i => new GameObject("Mission " + i)).ToArray();
 		Add<MissionHandler>(scripts);
@@ -52,11 +52,13 @@ class Program {
 		return script;
 	}
 
-	static Sound NewSound (){
-		Sound sound = (Sound)new GameObject("Sound").AddComponent(typeof(Sound));
+	// Both scenes hold a Sound object, so each scene's scripts start with one.
+	static List<MonoBehaviour> NewScene (){
+		List<MonoBehaviour> scripts = new List<MonoBehaviour>();
+		Sound sound = Add<Sound>(scripts);
 		sound.backGround_Music = new AudioClip { name = "backGround_Music" };
 		sound.button_Sound = new AudioClip { name = "button_Sound" };
-		return sound;
+		return scripts;
 	}
 
 	static void LoadScene (List<MonoBehaviour> scripts){
