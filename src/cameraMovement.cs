@@ -5,7 +5,7 @@ public class cameraMovement : MonoBehaviour {
 	private float rotatePosition =1;
 	public int speed =2;
 	public virtual void Start (){
-		transform.Rotate(new Vector3(0,0,0));
+		transform.Rotate(Vector3.zero);
 	}
 
 	public virtual void Update (){
