@@ -22,11 +22,11 @@ public class Level_Handler : MonoBehaviour {
 	public virtual void  Handle_Level01 (){
 		// PlayerPrefs returns 0 when "SelectLevel" was never saved, and then no branch below
 		// matches.
-		int level_01 = (PlayerPrefs.GetInt ("SelectLevel"));
+		int selectedLevel = (PlayerPrefs.GetInt ("SelectLevel"));
 		
 		// The ten branches run the same loop, so any SelectLevel outside 1 to 10 leaves every
 		// object as it was.
-		if (level_01 == 1){
+		if (selectedLevel == 1){
 			if (!IsInstantiated){
 				// The level counter runs 1-based while the array is 0-based, so slot level-1 is
 				// the one touched.
@@ -43,7 +43,7 @@ public class Level_Handler : MonoBehaviour {
 			}
 		}
 		
-		else if (level_01 == 2)
+		else if (selectedLevel == 2)
 		{
 			if (!IsInstantiated)
 			{
@@ -61,7 +61,7 @@ public class Level_Handler : MonoBehaviour {
 			}
 		}
 		
-		else if(level_01 == 3)
+		else if(selectedLevel == 3)
 		{
 			if (!IsInstantiated)
 			{
@@ -80,7 +80,7 @@ public class Level_Handler : MonoBehaviour {
 			}
 		}
 		
-		else if(level_01 == 4)
+		else if(selectedLevel == 4)
 		{
 			if (!IsInstantiated)
 			{
@@ -99,7 +99,7 @@ public class Level_Handler : MonoBehaviour {
 			}
 		}
 		
-		else if (level_01 == 5)
+		else if (selectedLevel == 5)
 		{
 			if (!IsInstantiated)
 			{
@@ -115,7 +115,7 @@ public class Level_Handler : MonoBehaviour {
 			}
 		}
 		
-		else if (level_01 == 6)
+		else if (selectedLevel == 6)
 		{
 			if (!IsInstantiated)
 			{
@@ -131,7 +131,7 @@ public class Level_Handler : MonoBehaviour {
 			}
 		}
 		
-		else if (level_01 == 7)
+		else if (selectedLevel == 7)
 		{
 			if (!IsInstantiated)
 			{
@@ -150,7 +150,7 @@ public class Level_Handler : MonoBehaviour {
 			}
 		}
 		
-		else if (level_01 == 8)
+		else if (selectedLevel == 8)
 		{
 			if (!IsInstantiated)
 			{
@@ -169,7 +169,7 @@ public class Level_Handler : MonoBehaviour {
 			}
 		}
 		
-		else if (level_01 == 9)
+		else if (selectedLevel == 9)
 		{
 			if (!IsInstantiated)
 			{
@@ -188,7 +188,7 @@ public class Level_Handler : MonoBehaviour {
 			}
 		}
 		
-		else if (level_01 == 10)
+		else if (selectedLevel == 10)
 		{
 			if (!IsInstantiated)
 			{
