@@ -8,8 +8,8 @@ class Program {
 	static void Main (string[] args){
 		Screen.width = 2048;
 		Screen.height = 1536;
-		foreach (string pair in args.Skip(2))
-			PlayerPrefs.SetInt(pair.Split('=')[0], int.Parse(pair.Split('=')[1]));
+		foreach (string[] pair in args.Skip(2).Select(arg => arg.Split('=')))
+			PlayerPrefs.SetInt(pair[0], int.Parse(pair[1]));
 
 		List<MonoBehaviour> scripts = NewScene();
 		SelectMode_Script mode = Add<SelectMode_Script>(scripts);
